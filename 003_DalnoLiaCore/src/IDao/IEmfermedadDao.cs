@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using DalnoLia.Core.Domain;
+
+namespace DalnoLia.Core.IDao
+{
+    public interface IEmfermedadDao : IDao<Emfermedad, int>
+    {
+        /// <summary>
+        /// Searches by name; sortExpression and direccion set the result ordering.
+        /// </summary>
+        IList<Emfermedad> GetByParametros(string name, string sortExpression, string direccion);    
+    }
+}

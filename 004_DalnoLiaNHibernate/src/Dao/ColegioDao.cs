@@ -1,0 +1,31 @@
+using System.Collections;
+using System.Collections.Generic;
+using NHibernate.Expression;
+using DalnoLia.Core.Domain;
+using DalnoLia.Core.IDao;
+
+namespace DalnoLia.NHibernate.Dao
+{
+	public class ColegioDao : AbstractNHibernateDao<Colegio, int>,IColegioDao
+	{
+        public IList<Colegio> GetByParametros(string name, string direccion, string ciudad, string sortExpression, string direccion1)
+		{
+			if (sortExpression.IndexOf('.') == -1)
+				return Session.CreateCriteria(typeof(Colegio))
+							   .Add(Expression.And(Expression.Like("Name", name + "%"), Expression.Like("Address", direccion + "%")))
+							   .AddOrder(direccion1 == "ASC" ? Order.Asc(sortExpression) : Order.Desc(sortExpression))
+							   .CreateCriteria("Ciudad")
+							   .Add(Expression.Like("Name", ciudad + "%"))
+							   .List<Colegio>();
+			else {
+				sortExpression = sortExpression.Substring(sortExpression.IndexOf('.') + 1);
+				return Session.CreateCriteria(typeof(Colegio))
+							   .Add(Expression.And(Expression.Like("Name", name + "%"), Expression.Like("Address", direccion + "%")))
+							   .CreateCriteria("Ciudad")
+							   .Add(Expression.Like("Name", ciudad + "%"))
+							   .AddOrder(direccion1 == "ASC" ? Order.Asc(sortExpression) : Order.Desc(sortExpression))
+							   .List<Colegio>();
+			}
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System.Collections;
+using System.Collections.Generic;
+using NHibernate.Expression;
+using DalnoLia.Core.Domain;
+using DalnoLia.Core.IDao;
+
+namespace DalnoLia.NHibernate.Dao
+{
+	public class FactorByDiseaseDao : AbstractNHibernateDao<FactorByDisease, int>,IFactorByDiseaseDao
+	{
+        public IList<FactorByDisease> GetByParametros(int IdDisease)
+        {
+            return Session.CreateCriteria(typeof(FactorByDisease))
+                           .CreateCriteria("Emfermedad")
+                           .Add(Expression.Eq("ID", IdDisease))
+                           .List<FactorByDisease>();
+        }
+	}
+}

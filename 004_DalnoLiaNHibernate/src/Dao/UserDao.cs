@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using NHibernate;
+using NHibernate.Expression;
+using DalnoLia.Core.Domain;
+using DalnoLia.Core.IDao;
+
+namespace DalnoLia.NHibernate.Dao
+{
+	public class UserDao : AbstractNHibernateDao<User, int>,IUserDao
+	{
+        public User Login(string username, string password)
+		{
+			ISQLQuery iSQLQuery2 = Session.CreateSQLQuery("Select IDUser as ID FROM User WHERE User = ? and PASSWORD(?) = Password;");
+
+			iSQLQuery2.AddScalar("ID", NHibernateUtil.Int32);
+			iSQLQuery2.SetString(0, username);
+			iSQLQuery2.SetString(1, password);
+            IList<int> lstIndices = iSQLQuery2.List<int>();
+			if (lstIndices.Count > 0)
+			{
+				return GetById(lstIndices[0]);
+			}
+			return null;
+		}
+
+        public IList<User> GetByParametros(string name, string lastname, string usuario, int rolID, string ordername, string direccion)
+			{
+				if (ordername.IndexOf('.') == -1)
+				return Session.CreateCriteria(typeof(User))
+							   .Add(Expression.And(Expression.Like("Name", name + "%"), Expression.And(Expression.Like("LastName", lastname + "%"), Expression.Like("Usuario", usuario + "%"))))
+							   .AddOrder(direccion=="ASC" ? Order.Asc(ordername) : Order.Desc(ordername))
+							   .CreateCriteria("Rol")
+							   .Add(Expression.Eq("ID", rolID))
+							   .List<User>();
+				else {
+					ordername = ordername.Substring(ordername.IndexOf('.')+1);
+					return Session.CreateCriteria(typeof(User))
+							   .Add(Expression.And(Expression.Like("Name", name + "%"), Expression.And(Expression.Like("LastName", lastname + "%"), Expression.Like("Usuario", usuario + "%"))))
+							   .CreateCriteria("Rol")
+							   .Add(Expression.Eq("ID", rolID))
+							   .AddOrder(direccion == "ASC" ? Order.Asc(ordername) : Order.Desc(ordername))
+							   .List<User>();
+				}
+			}
+	}
+}

@@ -1,0 +1,72 @@
+namespace DalnoLia.Presenter.Control
+{
+    using System;
+    using System.Collections.Generic;
+    using DalnoLia.Core.Domain;
+    using DalnoLia.Presenter.IControl;
+    using DalnoLia.Core.IServices;
+    using DalnoLia.Presenter.View;
+
+    /// <summary>
+    /// Lists cities for a grid and deletes them. Cities are read once, on wiring, and binds filter
+    /// and sort that cached copy.
+    /// </summary>
+    public class CiudadListController : ICiudadListController
+    {
+        #region Private Variables
+
+        private Cities _cities;
+        private ICiudadListView _view;
+        private ICiudadService _service;
+
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// Service must be assigned before View, because this method calls _service.GetAll() at
+        /// once.
+        /// </summary>
+        private void WireTo(ICiudadListView view)
+        {
+            _view = view;
+            _cities = new Cities(_service.GetAll());
+            _view.BindData += View_BindData;
+            _view.DeleteItem += View_DeleteItem;
+            _view.HasAccessToModule += View_HasAccessToModule;
+            
+            #endregion
+        }
+
+        #region Views Events
+
+        private void View_BindData(object sender, EventArgs e)
+        {
+            // The sort text is the expression and the direction joined by a space, for example
+            // "Name ASC".
+            _view.DataSource = _cities.FilterBy(_view.Nombre).SortBy(_view.SortExpression + " " + _view.GridViewSortDirection);
+        }
+
+        private bool View_HasAccessToModule(string module)
+        {
+            return _view.CurrentUser.HasAccessTo(module);
+        }
+        private void View_DeleteItem(object sender, EventArgs e)
+        {
+            Ciudad city = _cities.GetItemByID(_view.IDCity);
+            // The store delete runs only when removal from the cached list reports success.
+            if (_cities.Remove(city))
+                Service.Delete(city);
+        }
+
+        #endregion
+        
+        #region Public Properties
+
+        public ICiudadListView View { set { WireTo(value); } }
+
+        public ICiudadService Service { get { return _service; } set { _service = value; } }
+
+        #endregion
+    }
+}
