@@ -1,6 +1,5 @@
 using System;
 using DalnoLia.Core.Domain;
-using System.Web.Security;
 
 namespace DalnoLia.Presenter
 {
@@ -18,7 +17,7 @@ namespace DalnoLia.Presenter
             if (user != null)
             {
                 Rol rol = user.Rol;
-                foreach (ModulesByRol item in rol.Modules)
+                foreach (ModuleByRol item in rol.Modules)
                 {
                     if (item.Module == module)
                     {

@@ -3,11 +3,11 @@ using DalnoLia.Core.Domain;
 
 namespace DalnoLia.Core.IDao
 {
-    public interface IEmfermedadDao : IDao<Emfermedad, int>
+    public interface IEmfermedadDao : IEnfermedadDao
     {
         /// <summary>
         /// Searches by name; sortExpression and direccion set the result ordering.
         /// </summary>
-        IList<Emfermedad> GetByParametros(string name, string sortExpression, string direccion);    
+        IList<Enfermedad> GetByParametros(string name, string sortExpression, string direccion);    
     }
 }

@@ -5,15 +5,15 @@ namespace DalnoLia.Core.IServices
 {
     public interface IEmfermedadService
     {
-        void Delete(Emfermedad emfermedad);
+        void Delete(Enfermedad emfermedad);
         /// <summary>
         /// Both save methods return the entity, so callers should keep using the returned instance.
         /// </summary>
-        Emfermedad SaveOrUpdate(Emfermedad emfermedad);
-        Emfermedad Save(Emfermedad emfermedad);
-        Emfermedad GetById(int id);
-        IList<Emfermedad> GetAll();
-        IList<Emfermedad> GetByParametros(string name, string sortExpression, string direccion);
+        Enfermedad SaveOrUpdate(Enfermedad emfermedad);
+        Enfermedad Save(Enfermedad emfermedad);
+        Enfermedad GetById(int id);
+        IList<Enfermedad> GetAll();
+        IList<Enfermedad> GetByParametros(string name, string sortExpression, string direccion);
 
         string TypeName();
     }

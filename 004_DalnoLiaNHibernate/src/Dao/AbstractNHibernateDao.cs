@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using Spring.Data.NHibernate.Generic;
 using Spring.Data.NHibernate.Generic.Support;
 using DalnoLia.Core.Domain;

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using DalnoLia.Core.Domain;
 using DalnoLia.Core.IDao;
 

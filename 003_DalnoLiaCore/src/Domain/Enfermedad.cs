@@ -4,16 +4,16 @@ using System.Collections.Generic;
 namespace DalnoLia.Core.Domain
 {
     [Serializable]
-    public class Emfermedad : DomainObject<int>
+    public class Enfermedad : DomainObject<int>
     {
         private string _Name;
-        private IList<FactorByDisease> _Factores;
+        private IFactorsByDisease _Factores = new FactorsByDisease();
 
         public virtual string Name { get { return _Name; } set { _Name = value; } }
-        public virtual IList<FactorByDisease> Factores { get { return _Factores; } set { _Factores = value; } }
+        public virtual IFactorsByDisease Factores { get { return _Factores; } set { _Factores = value; } }
 
-        public Emfermedad() { }
-        public Emfermedad(int id) { base.ID = id; }
+        public Enfermedad() { }
+        public Enfermedad(int id) { base.ID = id; }
 
         /// <summary>
         /// Hash depends only on ID, so it changes when an unsaved entity receives its ID; avoid

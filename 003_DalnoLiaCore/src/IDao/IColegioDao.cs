@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using DalnoLia.Core.Domain;
+
+namespace DalnoLia.Core.IDao
+{
+    public interface IColegioDao : IDao<Colegio, int>
+    {
+        IList<Colegio> GetByParametros(string name, string direccion, string ciudad, string sortExpression, string direccion1);
+    }
+}

@@ -1,0 +1,8 @@
+using DalnoLia.Core.Domain;
+
+namespace DalnoLia.Core.IDao
+{
+    public interface IEnfermedadDao : IDao<Enfermedad, int>
+    {
+    }
+}

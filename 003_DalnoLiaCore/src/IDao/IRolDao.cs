@@ -1,0 +1,8 @@
+using DalnoLia.Core.Domain;
+
+namespace DalnoLia.Core.IDao
+{
+    public interface IRolDao : IDao<Rol, int>
+    {
+    }
+}
