@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Sets up DalnoLia's database on this machine, as root: installs MariaDB where it is missing,
+# starts it, creates the database dalnolia and its user, creates the tables from the mappings
+# (001_part) and loads db/seed.sql. Existing data is dropped.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+if ! command -v mariadbd >/dev/null; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y mariadb-server
+fi
+mysqladmin ping --silent 2>/dev/null || service mariadb start
+mysql -e "CREATE DATABASE IF NOT EXISTS dalnolia;
+  CREATE USER IF NOT EXISTS 'dalnolia'@'localhost' IDENTIFIED BY 'dalnolia';
+  GRANT ALL ON dalnolia.* TO 'dalnolia'@'localhost';"
+dotnet run --project 001_part
+mysql dalnolia < db/seed.sql
