@@ -63,10 +63,10 @@ namespace DalnoLia.Presenter.Control
         {
             FactorByDisease fbd = FactorByDiseaseService.GetById(_view.IDRiskFactorByDisease);
 
+            // The link leaves the disease's factors too, so the list rebound no longer shows it.
+            _enfermedad.Factores.Remove(fbd);
             FactorByDiseaseService.Delete(fbd);
 
-            // The list rebound is the disease's factors as loaded earlier; it is not read again
-            // after the delete.
             _view.FactorByDiseaseDataSource = _enfermedad.Factores;
         }
         
