@@ -74,14 +74,23 @@ namespace DalnoLia.Presenter.Tests
         }
 
         /// <summary>
-        /// A list screen wired with the sort given and bound once.
+        /// A list screen, sorted as given, binds the seeded rows in the order expected; with the
+        /// filter set, only the row added; deleting that row removes it from the table.
         /// </summary>
-        private FakeView List(string controller, string sortExpression, string direction)
+        private void CheckList(string controller, string sortExpression, string direction, int[] seededSorted,
+            Action<FakeView> filter, int added, string table)
         {
             var view = new FakeView { SortExpression = sortExpression, GridViewSortDirection = direction };
             Wire(_context[controller], view);
             view.Bind();
-            return view;
+            CollectionAssert.AreEqual(seededSorted, Seeded(view.DataSource));
+            filter(view);
+            view.Bind();
+            CollectionAssert.AreEqual(new[] { added }, Ids(view.DataSource));
+
+            view.IDCity = view.IDSchool = view.IDGroup = view.IDStudent = view.IDRiskFactor = view.IDDisease = view.IDAnalysis = added;
+            view.DeleteRow();
+            Assert.IsNull(Stored("select ID from " + table + " where ID = :v", added));
         }
 
         [Test]
@@ -128,94 +137,44 @@ namespace DalnoLia.Presenter.Tests
         public void CityList()
         {
             var city = Get<ICiudadService>("CiudadService").Save(new Ciudad { Name = "Ilo" });
-            FakeView view = List("CiudadListController", "Name", "ASC");
-            CollectionAssert.AreEqual(new[] { 3, 2, 1 }, Seeded(view.DataSource));
-            view.Nombre = "il";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { city.ID }, Ids(view.DataSource));
-
-            view.IDCity = city.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Ciudad where ID = :v", city.ID));
+            CheckList("CiudadListController", "Name", "ASC", new[] { 3, 2, 1 }, view => view.Nombre = "il", city.ID, "Ciudad");
         }
 
         [Test]
         public void SchoolList()
         {
             var school = Get<IColegioService>("ColegioService").Save(new Colegio { Name = "Zarate", Address = "Calle 1", Ciudad = Get<ICiudadService>("CiudadService").GetById(1) });
-            FakeView view = List("ColegioListController", "Ciudad.Name", "ASC");
-            CollectionAssert.AreEqual(new[] { 3, 2, 1 }, Seeded(view.DataSource));
-            view.Nombre = "za";
-            view.Direccion = "calle";
-            view.Ciudad = "LI";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { school.ID }, Ids(view.DataSource));
-
-            view.IDSchool = school.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Colegio where ID = :v", school.ID));
+            CheckList("ColegioListController", "Ciudad.Name", "ASC", new[] { 3, 2, 1 },
+                view => { view.Nombre = "za"; view.Direccion = "calle"; view.Ciudad = "LI"; }, school.ID, "Colegio");
         }
 
         [Test]
         public void GroupList()
         {
             var group = Get<IGrupoService>("GrupoService").Save(new Grupo { Name = "Quinto Z" });
-            FakeView view = List("GrupoListController", "Name", "DESC");
-            CollectionAssert.AreEqual(new[] { 3, 2, 1 }, Seeded(view.DataSource));
-            view.Nombre = "quin";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { group.ID }, Ids(view.DataSource));
-
-            view.IDGroup = group.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Grupo where ID = :v", group.ID));
+            CheckList("GrupoListController", "Name", "DESC", new[] { 3, 2, 1 }, view => view.Nombre = "quin", group.ID, "Grupo");
         }
 
         [Test]
         public void StudentList()
         {
             var student = Get<IPoblacionService>("PoblacionService").Save(new Poblacion { Name = "Zenon", LastName = "Rios", Colegio = Get<IColegioService>("ColegioService").GetById(1) });
-            FakeView view = List("PoblacionListController", "Colegio.Name", "ASC");
-            CollectionAssert.AreEqual(new[] { 3, 1, 2 }, Seeded(view.DataSource));
-            view.Nombre = "ze";
-            view.Apellido = "ri";
-            view.Colegio = "san m";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { student.ID }, Ids(view.DataSource));
-
-            view.IDStudent = student.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Poblacion where ID = :v", student.ID));
+            CheckList("PoblacionListController", "Colegio.Name", "ASC", new[] { 3, 1, 2 },
+                view => { view.Nombre = "ze"; view.Apellido = "ri"; view.Colegio = "san m"; }, student.ID, "Poblacion");
         }
 
         [Test]
         public void FactorList()
         {
             var factor = Get<IFactorService>("FactorService").Save(new Factor { Name = "Colesterol" });
-            FakeView view = List("FactorListController", "Name", "ASC");
-            CollectionAssert.AreEqual(new[] { 1, 3, 2 }, Seeded(view.DataSource));
-            view.Nombre = "cole";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { factor.ID }, Ids(view.DataSource));
-
-            view.IDRiskFactor = factor.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Factor where ID = :v", factor.ID));
+            CheckList("FactorListController", "Name", "ASC", new[] { 1, 3, 2 }, view => view.Nombre = "cole", factor.ID, "Factor");
         }
 
         [Test]
         public void DiseaseList()
         {
             var disease = Get<IEnfermedadService>("EmfermedadService").Save(new Enfermedad { Name = "Migrana" });
-            FakeView view = List("EmfermedadListController", "Name", "DESC");
-            CollectionAssert.AreEqual(new[] { 3, 2, 1 }, Seeded(view.DataSource));
-            view.Nombre = "mig";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { disease.ID }, Ids(view.DataSource));
-
-            view.IDDisease = disease.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Enfermedad where ID = :v", disease.ID));
+            CheckList("EmfermedadListController", "Name", "DESC", new[] { 3, 2, 1 }, view => view.Nombre = "mig", disease.ID, "Enfermedad");
         }
 
         [Test]
@@ -224,15 +183,7 @@ namespace DalnoLia.Presenter.Tests
             var student = Get<IPoblacionService>("PoblacionService").Save(new Poblacion { Name = "Wilmer" });
             var analysis = Get<IAnalisisService>("AnalisisService").Save(new Analisis
                 { Poblacion = student, Emfermedad = new Enfermedad(1), Factor = new Factor { ID = 1 }, Valor = 90, Date = DateTime.Today });
-            FakeView view = List("AnalisisListController", "Poblacion.Name", "ASC");
-            CollectionAssert.AreEqual(new[] { 1, 3, 2 }, Seeded(view.DataSource));
-            view.Nombre = "wil";
-            view.Bind();
-            CollectionAssert.AreEqual(new[] { analysis.ID }, Ids(view.DataSource));
-
-            view.IDAnalysis = analysis.ID;
-            view.DeleteRow();
-            Assert.IsNull(Stored("select ID from Analisis where ID = :v", analysis.ID));
+            CheckList("AnalisisListController", "Poblacion.Name", "ASC", new[] { 1, 3, 2 }, view => view.Nombre = "wil", analysis.ID, "Analisis");
         }
 
         [Test]
