@@ -117,7 +117,7 @@ namespace DalnoLia.Presenter.Tests
         [Test]
         public void UserList()
         {
-            var user = Get<IUserService>("UserService").Save(new User { Name = "Yolanda", Usuario = "yola", Password = "y", Rol = new Rol { ID = 2 } });
+            var user = Get<IUserService>("UserService").Save(new User { Name = "Yolanda", Usuario = "yola", Password = "y", Rol = Get<IRolService>("RolService").GetById(2) });
             FakeView view = new FakeView { SortExpression = "Name", GridViewSortDirection = "DESC", IDRol = 2 };
             Get<IUserListController>("UserListController").View = view;
             view.Bind();
@@ -182,7 +182,7 @@ namespace DalnoLia.Presenter.Tests
         {
             var student = Get<IPoblacionService>("PoblacionService").Save(new Poblacion { Name = "Wilmer" });
             var analysis = Get<IAnalisisService>("AnalisisService").Save(new Analisis
-                { Poblacion = student, Emfermedad = new Enfermedad(1), Factor = new Factor { ID = 1 }, Valor = 90, Date = DateTime.Today });
+                { Poblacion = student, Emfermedad = Get<IEnfermedadService>("EmfermedadService").GetById(1), Factor = Get<IFactorService>("FactorService").GetById(1), Valor = 90, Date = DateTime.Today });
             CheckList("AnalisisListController", "Poblacion.Name", "ASC", new[] { 1, 3, 2 }, view => view.Nombre = "wil", analysis.ID, "Analisis");
         }
 
@@ -316,7 +316,7 @@ namespace DalnoLia.Presenter.Tests
             Assert.AreEqual("Anemia leve", Stored("select Name from Enfermedad where ID = :v", view.IDDisease));
 
             var disease = new Enfermedad { Name = "Asma" };
-            disease.Factores.Add(new FactorByDisease { Emfermedad = disease, Factor = new Factor { ID = 2 }, Symbol = "<", Valor = 90 });
+            disease.Factores.Add(new FactorByDisease { Emfermedad = disease, Factor = Get<IFactorService>("FactorService").GetById(2), Symbol = "<", Valor = 90 });
             disease = Get<IEnfermedadService>("EmfermedadService").Save(disease);
             int link = disease.Factores[0].ID;
             view = new FakeView { IDDisease = disease.ID, IDRiskFactorByDisease = link };
