@@ -237,6 +237,7 @@ namespace DalnoLia.Presenter.Tests
             Assert.AreEqual(0, First<Colegio>(view.SchoolDataSource).ID);
             view.Save();
             object id = Stored("select ID from Colegio where Name = :v", "Los Andes");
+            Assert.AreEqual(id, view.IDSchool);
             Assert.AreEqual(2, Stored("select IDCiudad from Colegio where ID = :v", id));
 
             view = new FakeView { IDSchool = Convert.ToInt32(id) };
@@ -365,6 +366,7 @@ namespace DalnoLia.Presenter.Tests
             Get<IAnalisisController>("AnalisisController").View = view;
             view.BindAnalysis();
             Assert.AreEqual(new[] { 2, 3, 1 }, new[] { view.IDStudent, view.IDDisease, view.IDRiskFactor });
+            CollectionAssert.AreEquivalent(new[] { 3, 4 }, Ids(view.FactorDataSource));
             view.Valor = 101;
             view.UpdateAnalysis();
             Assert.AreEqual(101, Stored("select Valor from Analisis where ID = :v", view.IDAnalysis));

@@ -109,9 +109,11 @@ namespace DalnoLia.Presenter.Control
                 _view.IDRiskFactor = analisis.Factor.ID;
             }
 
-            // The first disease's factors are bound by default; an empty disease list leaves the
-            // factor list unbound.
-            if (_enfermedades.Count > 0)
+            // A stored result binds its own disease's factors; a new one the first disease's, and
+            // an empty disease list leaves the factor list unbound.
+            if (_view.IDAnalysis != 0)
+                _view.FactorDataSource = analisis.Emfermedad.Factores;
+            else if (_enfermedades.Count > 0)
                 _view.FactorDataSource = _enfermedades[0].Factores;
         }
 

@@ -64,8 +64,9 @@ namespace DalnoLia.Presenter.Control
         {
             SetData(); 
 
-            // The new ID is not pushed to the view here, unlike in the update path.
+            // The new ID is written back so later posts edit the same record.
             _school = Service.Save(_school);
+            _view.IDSchool = _school.ID;
         }
 
         private void View_BindData(object sender, EventArgs e)

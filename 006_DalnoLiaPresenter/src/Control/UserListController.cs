@@ -61,9 +61,12 @@ namespace DalnoLia.Presenter.Control
         private void View_DeleteItem(object sender, EventArgs e)
         {
             User user = _users.GetItemByID(_view.IDUser);
-            // The store delete runs only when removal from the cached list reports success.
-            if (_users.Remove(user))
+            // The user leaves the cached list only once the store delete has run.
+            if (_users.Contains(user))
+            {
                 Service.Delete(user);
+                _users.Remove(user);
+            }
         }
 
         #endregion
