@@ -7,7 +7,7 @@ using DalnoLia.Core.IDao;
 using Spring.Context;
 using Spring.Context.Support;
 
-namespace DalnoLia.NIibernate.Tests
+namespace DalnoLia.NHibernate.Tests
 {
     /// <summary>
     /// The DAOs' searches on the seeded rows (db/seed.sql), through the object context.

@@ -4,7 +4,7 @@ using DalnoLia.Core.IDao;
 using Spring.Context;
 using Spring.Context.Support;
 
-namespace DalnoLia.NIibernate.Tests
+namespace DalnoLia.NHibernate.Tests
 {
     /// <summary>
     /// Test Dao Methods conected with Name
