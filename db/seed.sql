@@ -1,4 +1,4 @@
--- Seed data for DalnoLia, loaded by db/setup.sh after 001_part has created the tables.
+-- Seed data for DalnoLia, loaded by db/setup.sh after DalnoLia.SchemaExport has created the tables.
 -- Sign-in: user admin, password secreto (role 1, every module).
 INSERT INTO Rol (ID, Name) VALUES (1, 'Administrador'), (2, 'Medico');
 INSERT INTO ModuleByRol (ID, Module, IDRol) VALUES
