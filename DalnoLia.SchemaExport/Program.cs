@@ -1,7 +1,7 @@
 using NHibernate.Cfg;
 using NHibernate.Tool.hbm2ddl;
 
-public class MyClass {
+public class Program {
     public static void Main() {
         var config = new Configuration();
         // Must load mappings before SchemaExport reads them.
