@@ -21,31 +21,31 @@ namespace DalnoLia.Services.Tests
         public void Check()
         {
             // Relies on a factor with ID 1 already existing in the configured database.
-            var fp = ctx.GetObject("FactorService") as IFactorService;
-            var fc = fp.GetById(1);
-            Assert.AreEqual(1, fc.ID);
+            var factorService = ctx.GetObject("FactorService") as IFactorService;
+            var factor = factorService.GetById(1);
+            Assert.AreEqual(1, factor.ID);
 
-            var pp = ctx.GetObject("EmfermedadService") as IEnfermedadService;
-            Assert.IsNotNull(pp);
-            var prod = new Enfermedad();
-            prod.Name = "Soriasis";
+            var diseaseService = ctx.GetObject("EmfermedadService") as IEnfermedadService;
+            Assert.IsNotNull(diseaseService);
+            var disease = new Enfermedad();
+            disease.Name = "Soriasis";
 
-            var productoXFactor = new FactorByDisease();
+            var factorByDisease = new FactorByDisease();
             // The link points back to the disease as well as being added to its Factores, so both
             // sides of the relation are set before saving.
-            productoXFactor.Emfermedad = prod;
-            productoXFactor.Factor = fc;
-            productoXFactor.Symbol = "=";
-            productoXFactor.Valor = 3;
+            factorByDisease.Emfermedad = disease;
+            factorByDisease.Factor = factor;
+            factorByDisease.Symbol = "=";
+            factorByDisease.Valor = 3;
 
-            prod.Factores.Add(productoXFactor);
+            disease.Factores.Add(factorByDisease);
 
-            Assert.AreEqual(1, prod.Factores.Count);
+            Assert.AreEqual(1, disease.Factores.Count);
 
-            // Save returns the stored entity, and the test reassigns prod from it; an ID above
+            // Save returns the stored entity, and the test reassigns disease from it; an ID above
             // zero is taken as proof that the database issued a new key.
-            prod = pp.Save(prod);
-            Assert.IsTrue(prod.ID > 0);
+            disease = diseaseService.Save(disease);
+            Assert.IsTrue(disease.ID > 0);
         }
     }
 }

@@ -5,6 +5,6 @@ namespace DalnoLia.Core.IDao
 {
     public interface IColegioDao : IDao<Colegio, int>
     {
-        IList<Colegio> GetByParametros(string name, string direccion, string ciudad, string sortExpression, string direccion1);
+        IList<Colegio> GetByParametros(string name, string address, string ciudad, string sortExpression, string direccion);
     }
 }

@@ -10,12 +10,12 @@ namespace DalnoLia.NHibernate.Dao
 	{
         public User Login(string username, string password)
 		{
-			ISQLQuery iSQLQuery2 = Session.CreateSQLQuery("Select IDUser as ID FROM User WHERE User = ? and PASSWORD(?) = Password;");
+			ISQLQuery query = Session.CreateSQLQuery("Select IDUser as ID FROM User WHERE User = ? and PASSWORD(?) = Password;");
 
-			iSQLQuery2.AddScalar("ID", NHibernateUtil.Int32);
-			iSQLQuery2.SetString(0, username);
-			iSQLQuery2.SetString(1, password);
-            IList<int> lstIndices = iSQLQuery2.List<int>();
+			query.AddScalar("ID", NHibernateUtil.Int32);
+			query.SetString(0, username);
+			query.SetString(1, password);
+            IList<int> lstIndices = query.List<int>();
 			if (lstIndices.Count > 0)
 			{
 				return GetById(lstIndices[0]);

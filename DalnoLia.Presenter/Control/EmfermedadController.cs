@@ -72,7 +72,7 @@ namespace DalnoLia.Presenter.Control
         
         private void View_BindData(object sender, EventArgs e)
         {
-            IList<Enfermedad> listen;
+            IList<Enfermedad> listDisease;
 
             // A positive ID loads the stored disease; otherwise a new, empty one is used.
             if (_view.IDDisease > 0)
@@ -80,10 +80,10 @@ namespace DalnoLia.Presenter.Control
             else
                 _enfermedad = new Enfermedad();
             
-            listen = new List<Enfermedad>();
-            listen.Add(_enfermedad);
+            listDisease = new List<Enfermedad>();
+            listDisease.Add(_enfermedad);
 
-            _view.DiseaseDataSource = listen;
+            _view.DiseaseDataSource = listDisease;
 
             _view.FactorByDiseaseDataSource = _enfermedad.Factores;
         }

@@ -82,9 +82,9 @@ namespace DalnoLia.Presenter.Control
                 _currentUser = Service.GetById(_view.IDUser);
             else
                 _currentUser = new User() { };
-            IList<User> PatientList = new List<User>();
-            PatientList.Add(_currentUser);
-            _view.UserDataSource = PatientList;
+            IList<User> UserList = new List<User>();
+            UserList.Add(_currentUser);
+            _view.UserDataSource = UserList;
             _view.RolDataSource = _roles;
             // For an existing user, the stored role is preselected in the dropdown.
             if(_view.IDUser!=0){
