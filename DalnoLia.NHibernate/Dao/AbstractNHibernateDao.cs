@@ -60,8 +60,7 @@ namespace DalnoLia.NHibernate.Dao
                                                                {
                                                                    crit.Add(crite);
                                                                }
-                                                               Type result = crit.UniqueResult<Type>();
-                                                               return result;
+                                                               return crit.UniqueResult<Type>();
                                                            });
         }
 

@@ -53,8 +53,7 @@ namespace DalnoLia.Presenter.Control
             // that disease.
             analisis.Factor = _enfermedades.GetItemByID(_view.IDDisease).Factores.GetInnerFactors().GetItemByID(_view.IDRiskFactor);
             analisis.Poblacion = _poblaciones.GetItemByID(_view.IDStudent);
-            // The conversion from int to int has no effect on the value.
-            analisis.Valor = Convert.ToInt32(_view.Valor);
+            analisis.Valor = _view.Valor;
             analisis.Date = _view.Date;
         }
 

@@ -43,8 +43,8 @@ namespace DalnoLia.Presenter.Control
         }
 
         /// <summary>
-        /// Service must be set before View, since the validate handler casts Service to
-        /// ILoginService when it runs.
+        /// Service must be set before the view raises OnValidateUser, since the validate handler
+        /// signs in through it.
         /// </summary>
         private void WireTo(ILoginView view)
         {
@@ -62,11 +62,9 @@ namespace DalnoLia.Presenter.Control
 
         private bool View_OnValidateUser(EventArgs e)
         {
-            // The cast fails at runtime if the assigned service does not also implement
-            // ILoginService.
-            _currentUser = ((ILoginService)Service).Login(_view.Username, _view.Password);
+            _currentUser = Service.Login(_view.Username, _view.Password);
 
-            _IsAuthenticated = (_currentUser != null)? true : false;
+            _IsAuthenticated = _currentUser != null;
 
             return _IsAuthenticated;
         }
