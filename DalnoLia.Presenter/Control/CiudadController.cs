@@ -29,9 +29,8 @@ namespace DalnoLia.Presenter.Control
             _view.UpdateData += View_UpdateData;
             _view.SaveData += View_SaveData;
             _view.HasAccessToModule += View_HasAccessToModule;
-            
-            #endregion
         }
+        #endregion
         #region Views Events
 
         /// <summary>

@@ -34,9 +34,8 @@ namespace DalnoLia.Presenter.Control
             _view.BindData += View_BindData;
             _view.DeleteItem += View_DeleteItem;
             _view.HasAccessToModule += View_HasAccessToModule;
-            
-            #endregion
         }
+        #endregion
 
         #region Views Events
 

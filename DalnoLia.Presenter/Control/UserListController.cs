@@ -35,9 +35,8 @@ namespace DalnoLia.Presenter.Control
             _view.DeleteItem += View_DeleteItem;
             _view.HasAccessToModule += View_HasAccessToModule;
             _view.BindRol += View_BindRol;
-            
-            #endregion
         }
+        #endregion
 
         #region Views Events
 
